@@ -46,6 +46,7 @@ public class btnClick : MonoBehaviour
             btnimg.sprite = imgO;
         }
 
+        btn.interactable = false;
         combinationChecker.checkCombination(btn.GetInstanceID());
         if (BoardSize==25 && state.count == BoardSize)
         {
