@@ -20,11 +20,21 @@ public class Board
     public Board(string mode, int side)
     {
         SceneManager.sceneLoaded += scene => sceneLoaded = scene.name;
-        Sprite imgX = new Sprite(), imgO = new Sprite();
-        checker combinationChecker = grid.AddComponent<checker>();
-        combinationChecker.size = side;
-        scoreLabels = new[] { combinationChecker.X = Label(" 0"), combinationChecker.O = Label(" 0") };
-        players = new[] { "X", "O" };
+        Sprite imgX = new Sprite(), imgO = new Sprite(), imgtri = new Sprite();
+        if (mode == "3p")
+        {
+            checker3p cc = grid.AddComponent<checker3p>();
+            cc.size = side;
+            scoreLabels = new[] { cc.XScoreLabel = Label(" 0"), cc.OScoreLabel = Label(" 0"), cc.TriScoreLabel = Label(" 0") };
+            players = new[] { "X", "O", "△" };
+        }
+        else
+        {
+            checker combinationChecker = grid.AddComponent<checker>();
+            combinationChecker.size = side;
+            scoreLabels = new[] { combinationChecker.X = Label(" 0"), combinationChecker.O = Label(" 0") };
+            players = new[] { "X", "O" };
+        }
 
         cells = new Button[side * side];
         marks = new Text[side * side];
@@ -33,12 +43,25 @@ public class Board
             GameObject cell = Child(grid);
             cells[k] = cell.AddComponent<Button>();
             cell.AddComponent<Image>();
-            btnClick click = cell.AddComponent<btnClick>();
-            click.state = state;
-            click.turn = turn;
-            click.BoardSize = side * side;
-            click.imgX = imgX;
-            click.imgO = imgO;
+            if (mode == "2p")
+            {
+                btnClick click = cell.AddComponent<btnClick>();
+                click.state = state;
+                click.turn = turn;
+                click.BoardSize = side * side;
+                click.imgX = imgX;
+                click.imgO = imgO;
+            }
+            else if (mode == "3p")
+            {
+                btnClick3p click = cell.AddComponent<btnClick3p>();
+                click.state = state;
+                click.turn = turn;
+                click.BoardSize = side * side;
+                click.imgX = imgX;
+                click.imgO = imgO;
+                click.imgtri = imgtri;
+            }
             marks[k] = Child(cell).AddComponent<Text>();
             marks[k].text = "";
         }

@@ -55,6 +55,7 @@ public class btnClick3p : MonoBehaviour
             btnimg.sprite = imgtri;
         }
 
+        btn.interactable = false;
         cc.checkCombination(btn.GetInstanceID());
         if (BoardSize == 25 && state.count == BoardSize)
         {

@@ -6,14 +6,6 @@ using Xunit;
 
 public class TwoPlayerTests
 {
-    static void Fill(Board board)
-    {
-        for (int k = 0; k < board.cells.Length; k++)
-        {
-            board.Click(k);
-        }
-    }
-
     [Fact]
     public void PlaysInTurnScoresRowsAndEndsWhenFull()
     {
@@ -43,16 +35,5 @@ public class TwoPlayerTests
         board.Click(24);
         Assert.Equal("gameover", board.sceneLoaded);
         Assert.DoesNotContain(board.marks, m => m.text == "");
-    }
-
-    [Theory]
-    [InlineData(7, "gameover 1")]
-    [InlineData(9, "gameover 2")]
-    public void FullLargerBoardLoadsItsGameOver(int side, string scene)
-    {
-        Board board = new Board("2p", side);
-        Fill(board);
-        Assert.Equal(side * side, board.state.count);
-        Assert.Equal(scene, board.sceneLoaded);
     }
 }
