@@ -11,6 +11,7 @@ public class Board
     public GameObject grid = new GameObject();
     public GameState state = new GameObject().AddComponent<GameState>();
     public Text turn = Label("");
+    public GameObject cpanel = new GameObject();
     public Text[] scoreLabels;
     public string[] players;
     public Button[] cells;
@@ -20,6 +21,7 @@ public class Board
     public Board(string mode, int side)
     {
         SceneManager.sceneLoaded += scene => sceneLoaded = scene.name;
+        cpanel.SetActive(false);
         Sprite imgX = new Sprite(), imgO = new Sprite(), imgtri = new Sprite();
         if (mode == "3p")
         {
@@ -61,6 +63,16 @@ public class Board
                 click.imgX = imgX;
                 click.imgO = imgO;
                 click.imgtri = imgtri;
+            }
+            else
+            {
+                btnClickAI click = cell.AddComponent<btnClickAI>();
+                click.state = state;
+                click.turn = turn;
+                click.btnGrid = grid;
+                click.cpanel = cpanel;
+                click.imgX = imgX;
+                click.imgO = imgO;
             }
             marks[k] = Child(cell).AddComponent<Text>();
             marks[k].text = "";

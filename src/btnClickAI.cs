@@ -32,6 +32,7 @@ public class btnClickAI : MonoBehaviour
         btn = GetComponent<Button>();
         btnimg = GetComponent<Image>();
         combinationChecker = GetComponentInParent<checker>();
+        btn.onClick.AddListener(Player);
     }
 
 
@@ -46,6 +47,7 @@ public class btnClickAI : MonoBehaviour
             btnimg.sprite = imgX;
 
             cpanel.SetActive(true);
+            btn.interactable = false;
             combinationChecker.checkCombination(btn.GetInstanceID());
             if (state.count < 25)
             {
