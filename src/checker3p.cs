@@ -309,7 +309,7 @@ public class checker3p : MonoBehaviour {
 
 						}
 
-						if (posx + 3 < size && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy + 3].text) {
+						if (posx + 3 < size && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy + 3].text && txtgrid [posx, posy].text == txtgrid [posx + 2, posy + 2].text) {
 
 							#region cond
 
@@ -363,7 +363,7 @@ public class checker3p : MonoBehaviour {
 
 					}
 
-					if (posx + 3 < size && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy + 3].text) {
+					if (posx + 3 < size && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy + 3].text && txtgrid [posx, posy].text == txtgrid [posx + 2, posy + 2].text) {
 
 						#region cond
 
@@ -894,7 +894,7 @@ public class checker3p : MonoBehaviour {
 
 						}
 
-						if (posx + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy].text) {
+						if (posx + 3 < size && txtgrid [posx, posy].text == txtgrid [posx + 3, posy].text && txtgrid [posx, posy].text == txtgrid [posx + 2, posy].text) {
 
 							#region cond
 
@@ -1479,7 +1479,7 @@ public class checker3p : MonoBehaviour {
 
 						}
 
-						if (posx - 3 >= 0 && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx - 3, posy + 3].text) {
+						if (posx - 3 >= 0 && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx - 3, posy + 3].text && txtgrid [posx, posy].text == txtgrid [posx - 2, posy + 2].text) {
 
 							#region cond
 
@@ -1533,7 +1533,7 @@ public class checker3p : MonoBehaviour {
 
 					}
 
-					if (posx - 3 >= 0 && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx - 3, posy + 3].text) {
+					if (posx - 3 >= 0 && posy + 3 < size && txtgrid [posx, posy].text == txtgrid [posx - 3, posy + 3].text && txtgrid [posx, posy].text == txtgrid [posx - 2, posy + 2].text) {
 
 						#region cond
 
@@ -2142,7 +2142,7 @@ public class checker3p : MonoBehaviour {
 
 						}
 
-						if (posy - 3 >= 0 && txtgrid [posx, posy].text == txtgrid [posx, posy - 3].text) {
+						if (posy - 3 >= 0 && txtgrid [posx, posy].text == txtgrid [posx, posy - 3].text && txtgrid [posx, posy].text == txtgrid [posx, posy - 2].text) {
 
 							#region cond
 
@@ -2195,7 +2195,7 @@ public class checker3p : MonoBehaviour {
 
 					}
 
-					if (posy - 3 >= 0 && txtgrid [posx, posy].text == txtgrid [posx, posy - 3].text) {
+					if (posy - 3 >= 0 && txtgrid [posx, posy].text == txtgrid [posx, posy - 3].text && txtgrid [posx, posy].text == txtgrid [posx, posy - 2].text) {
 
 						#region cond
 

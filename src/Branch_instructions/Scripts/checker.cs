@@ -182,7 +182,7 @@ public class checker : MonoBehaviour
                                 O.text = " " + Oscore;
                             }
                         }
-                        if (x + 3 <size && y + 3 <size && txtgrid[x, y].text == txtgrid[x + 3, y+3].text)
+                        if (x + 3 <size && y + 3 <size && txtgrid[x, y].text == txtgrid[x + 3, y+3].text && txtgrid[x, y].text == txtgrid[x + 2, y + 2].text)
                         {
                             if (txtgrid[x, y].text == "X")
                             {
@@ -209,7 +209,7 @@ public class checker : MonoBehaviour
                             O.text = " " + Oscore;
                         }
                     }
-                    if (x + 3 <size && y + 3 <size && txtgrid[x, y].text == txtgrid[x + 3, y+3].text)
+                    if (x + 3 <size && y + 3 <size && txtgrid[x, y].text == txtgrid[x + 3, y+3].text && txtgrid[x, y].text == txtgrid[x + 2, y + 2].text)
                     {
                         if (txtgrid[x, y].text == "X")
                         {
@@ -484,7 +484,7 @@ public class checker : MonoBehaviour
                                 O.text = " " + Oscore;
                             }
                         }
-                        if (x +3<size && txtgrid[x, y].text == txtgrid[x +3, y].text)
+                        if (x +3<size && txtgrid[x, y].text == txtgrid[x +3, y].text && txtgrid[x, y].text == txtgrid[x + 2, y].text)
                         {
                             if (txtgrid[x, y].text == "X")
                             {
@@ -786,7 +786,7 @@ public class checker : MonoBehaviour
                                 O.text = " " + Oscore;
                             }
                         }
-                        if (x - 3 >= 0 && y + 3 < size && txtgrid[x, y].text == txtgrid[x - 3, y + 3].text)
+                        if (x - 3 >= 0 && y + 3 < size && txtgrid[x, y].text == txtgrid[x - 3, y + 3].text && txtgrid[x, y].text == txtgrid[x - 2, y + 2].text)
                         {
                             if (txtgrid[x, y].text == "X")
                             {
@@ -813,7 +813,7 @@ public class checker : MonoBehaviour
                             O.text = " " + Oscore;
                         }
                     }
-                    if (x - 3 >= 0 && y + 3 < size && txtgrid[x, y].text == txtgrid[x - 3, y + 3].text)
+                    if (x - 3 >= 0 && y + 3 < size && txtgrid[x, y].text == txtgrid[x - 3, y + 3].text && txtgrid[x, y].text == txtgrid[x - 2, y + 2].text)
                     {
                         if (txtgrid[x, y].text == "X")
                         {
@@ -1127,7 +1127,7 @@ public class checker : MonoBehaviour
                                 O.text = " " + Oscore;
                             }
                         }
-                        if (y - 3 >= 0 && txtgrid[x, y].text == txtgrid[x, y - 3].text)
+                        if (y - 3 >= 0 && txtgrid[x, y].text == txtgrid[x, y - 3].text && txtgrid[x, y].text == txtgrid[x, y - 2].text)
                         {
                             if (txtgrid[x, y].text == "X")
                             {
@@ -1154,7 +1154,7 @@ public class checker : MonoBehaviour
                             O.text = " " + Oscore;
                         }
                     }
-                    if (y - 3 >= 0 && txtgrid[x, y].text == txtgrid[x, y - 3].text)
+                    if (y - 3 >= 0 && txtgrid[x, y].text == txtgrid[x, y - 3].text && txtgrid[x, y].text == txtgrid[x, y - 2].text)
                     {
                         if (txtgrid[x, y].text == "X")
                         {
