@@ -1,6 +1,7 @@
 // Stands in for the Unity engine's GameObject: an object in the scene holding components, with a place among parents and children.
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -42,9 +43,9 @@ namespace UnityEngine
         // Calls the named method on every MonoBehaviour of this object that has one, as Unity calls Start.
         public void SendMessage(string methodName)
         {
-            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour behaviour in components.OfType<MonoBehaviour>())
             {
-                behaviour.GetType().GetMethod(methodName, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.Invoke(behaviour, null);
+                behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(behaviour, null);
             }
         }
     }
