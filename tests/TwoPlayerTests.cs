@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 // GameState's scores, the clock and the scene loaded are the engine's statics: one test at a time.
