@@ -34,6 +34,7 @@ public class ScoringTests
     [InlineData("XXXX*", 3)]
     [InlineData("XXX*X", 5)]
     [InlineData("XX*XX", 6)]
+    [InlineData("XXX*XX", 9)]
     [InlineData("XO*X.", 0)]
     [InlineData("XOX*XX.", 3)]
     [InlineData("XOX*XXX", 5)]
