@@ -14,8 +14,6 @@ public class checker : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Text txt = GetComponentInChildren<Text>();
-        Text txts = GetComponentInChildren<Text>();
         btnarray = GetComponentsInChildren<Button>();
         txtarray = GetComponentsInChildren<Text>();
         btngrid = new Button[size, size];
