@@ -25,9 +25,9 @@ public class Board
         Sprite imgX = new Sprite(), imgO = new Sprite(), imgtri = new Sprite();
         if (mode == "3p")
         {
-            checker3p cc = grid.AddComponent<checker3p>();
-            cc.size = side;
-            scoreLabels = new[] { cc.XScoreLabel = Label(" 0"), cc.OScoreLabel = Label(" 0"), cc.TriScoreLabel = Label(" 0") };
+            checker3p combinationChecker = grid.AddComponent<checker3p>();
+            combinationChecker.size = side;
+            scoreLabels = new[] { combinationChecker.XScoreLabel = Label(" 0"), combinationChecker.OScoreLabel = Label(" 0"), combinationChecker.TriScoreLabel = Label(" 0") };
             players = new[] { "X", "O", "△" };
         }
         else

@@ -6,7 +6,7 @@ public class btnClick3p : MonoBehaviour
 {
     public GameState state;
 
-    private checker3p cc;
+    private checker3p combinationChecker;
 
     private Button btn;
     private Text txt;
@@ -20,7 +20,7 @@ public class btnClick3p : MonoBehaviour
     void Start()
     {
         btn = GetComponent<Button>();
-        cc = GetComponentInParent<checker3p>();
+        combinationChecker = GetComponentInParent<checker3p>();
         btnimg = GetComponent<Image>();
         btn.onClick.AddListener(Player);
     }
@@ -56,7 +56,7 @@ public class btnClick3p : MonoBehaviour
         }
 
         btn.interactable = false;
-        cc.checkCombination(btn.GetInstanceID());
+        combinationChecker.checkCombination(btn.GetInstanceID());
         if (BoardSize == 25 && state.count == BoardSize)
         {
             SceneManager.LoadScene("gameover");
