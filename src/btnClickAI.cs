@@ -108,7 +108,7 @@ public class btnClickAI : MonoBehaviour
             int[] values = new int[] { 1, 4, 5, 6, -1, -4, -5, -6 };
             foreach (int val in values)
             {
-                int nenclus = (int)Mathf.Clamp((float)(state.lastIndex + val), 0, 24);
+                int nenclus = Mathf.Clamp(state.lastIndex + val, 0, 24);
                 Button reqBtn = btnarray[nenclus];
                 if (reqBtn.interactable)
                 {

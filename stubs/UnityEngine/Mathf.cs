@@ -3,7 +3,7 @@ namespace UnityEngine
 {
     public static class Mathf
     {
-        public static float Clamp(float value, float min, float max)
+        public static int Clamp(int value, int min, int max)
         {
             return System.Math.Clamp(value, min, max);
         }
