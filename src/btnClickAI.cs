@@ -108,12 +108,12 @@ public class btnClickAI : MonoBehaviour
             int[] values = new int[] { 1, 4, 5, 6, -1, -4, -5, -6 };
             foreach (int val in values)
             {
-                int nenclus = Mathf.Clamp(state.lastIndex + val, 0, 24);
-                Button reqBtn = btnarray[nenclus];
+                int neighbour = Mathf.Clamp(state.lastIndex + val, 0, 24);
+                Button reqBtn = btnarray[neighbour];
                 if (reqBtn.interactable)
                 {
                    
-                    Text txt = txtarray[nenclus];
+                    Text txt = txtarray[neighbour];
                     turn.text = "Player's Turn ";
                     txt.text = "O";
                     txt.fontSize = 0;
@@ -121,7 +121,7 @@ public class btnClickAI : MonoBehaviour
                     reqBtn.interactable = false;
                     combinationChecker.checkCombination(reqBtn.GetInstanceID());
                     done = true;
-                    state.lastIndex = nenclus;
+                    state.lastIndex = neighbour;
                     Image btnimg = reqBtn.gameObject.GetComponent<Image>();
                     btnimg.sprite = imgO;
                     break;
