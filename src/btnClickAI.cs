@@ -49,7 +49,7 @@ public class btnClickAI : MonoBehaviour
             cpanel.SetActive(true);
             btn.interactable = false;
             combinationChecker.checkCombination(btn.GetInstanceID());
-            if (state.count < 25)
+            if (state.count < sz)
             {
                 if (state.count < 8)
                 {
@@ -76,7 +76,7 @@ public class btnClickAI : MonoBehaviour
         bool flag = false;
         while (!flag)
         {
-            int countrand = Random.Range(0, 25);
+            int countrand = Random.Range(0, sz);
             Button reqBtn = btnarray[countrand];
             if (reqBtn.interactable)
             {
@@ -140,7 +140,7 @@ public class btnClickAI : MonoBehaviour
         yield return new WaitForSeconds(1);
         while (!done)
         {
-            int countrand = Random.Range(0, 25);
+            int countrand = Random.Range(0, sz);
             Button reqBtn = btnarray[countrand];
 
             if (reqBtn.interactable)
